@@ -1,0 +1,157 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.Globalization;
+using System.Reflection;
+using System.Resources;
+using UI;
+
+namespace Program
+{
+    public class About : DialogPanel
+    {
+        public About()
+        {
+            base.Text = Common.Instance.Language.getString("strAbout") + " " + "F1" + " " + Common.Instance.strYear + "" + " " + "Mobile";
+            this.detailScrollPanel = new AboutScrollPanel();
+            Common.Instance.MainForm.menuItemVisitSite(this, Dialog.MenuItem.right);
+            Common.Instance.MainForm.menuItemBack(this, Dialog.MenuItem.left);
+        }
+    }
+
+    public class AboutScrollPanel : ScrollPanel
+    {
+        private Bitmap image;
+        private int imageHeight;
+        private string strInfo;
+        private ImageAttributes attr;
+
+        public AboutScrollPanel()
+        {
+            this.image = Common.Instance.LoadBitmap("taldeto", 320, 0xaf);
+
+            this.attr = new ImageAttributes();
+            // The colour of the top-left pixel is keyed out, so every pixel of that colour is
+            // drawn transparent.
+            this.attr.SetColorKey(this.image.GetPixel(0, 0), this.image.GetPixel(0, 0));
+
+            // The logo is scaled to the panel width with its aspect ratio kept, e.g. a 320 by 175
+            // bitmap on a 240 wide panel gives 240 * 175 / 320 = 131.
+            this.imageHeight = (base.Rectangle.Width * this.image.Size.Height) / this.image.Size.Width;
+
+            // Each line ends with CR LF, and a blank line separates the groups.
+            this.strInfo = "Version: " + Common.Instance.ResultData.ApplVersion + "\x000d\x000a" + "\x000d\x000a";
+            this.strInfo = this.strInfo + "Internet: www.sample-games.example" + "\x000d\x000a";
+
+            this.strInfo = this.strInfo + "E-Mail: mobile@sample-games.example" + "\x000d\x000a";
+            this.strInfo = this.strInfo + "Twitter: samplegamesmobile" + "\x000d\x000a" + "\x000d\x000a";
+            this.strInfo = this.strInfo + "(c) Sample Games Studio " + Common.Instance.strYear + "\x000d\x000a" + "\x000d\x000a";
+            this.strInfo = this.strInfo + "Special thanks goes to all translators!" + "\x000d\x000a";
+        }
+
+        public override void Paint(Graphics g)
+        {
+            base.Paint(g);
+
+            // The image and text are offset by ScrollTop so they move together when the panel
+            // scrolls.
+            g.DrawImage(this.image, new Rectangle(base.Rectangle.Left, base.Rectangle.Top + base.ScrollTop, base.Rectangle.Width, this.imageHeight), 0, 0, this.image.Width, this.image.Height, GraphicsUnit.Pixel, this.attr);
+            // The text box starts below the logo and is inset by 8 scaled pixels on each side, so
+            // its height is what remains of ScrollHeight.
+            g.DrawString(this.strInfo, Common.Instance.Font, Common.Instance.FontBrush, new RectangleF(base.Rectangle.Left + (8 * base.ScreenFactor), ((base.Rectangle.Top + base.ScrollTop) + this.imageHeight) + 8, base.Rectangle.Width - (0x10 * base.ScreenFactor), (base.ScrollHeight - this.imageHeight) - (0x10 * base.ScreenFactor)), new StringFormat());
+        }
+    }
+
+    public enum Move
+    {
+        Up,
+        Equal,
+        Down
+    }
+
+    /// <summary>
+    /// Resource keys are the base name plus a suffix such as "_DE", with "_EN" as the fallback.
+    /// </summary>
+    public class Language
+    {
+        private ResourceManager m_ResourceManager;
+        private string _strResLanguagePrefix;
+        private string _strLanguage;
+
+        public Language()
+        {
+            this.m_ResourceManager = new ResourceManager("Program.Properties.Resources", Assembly.GetExecutingAssembly());
+
+            this.setLanguage("");
+        }
+
+        public Language(string strLanguage)
+        {
+            this.m_ResourceManager = new ResourceManager("Program.Properties.Resources", Assembly.GetExecutingAssembly());
+            this.setLanguage(strLanguage);
+        }
+
+        /// <summary>
+        /// Returns the text in the chosen language, else in English, or null if neither key exists.
+        /// </summary>
+        public string getString(string strString)
+        {
+            string str = this.m_ResourceManager.GetString(strString + this._strResLanguagePrefix);
+            if (str == null)
+            {
+                str = this.m_ResourceManager.GetString(strString + "_EN");
+            }
+            return str;
+        }
+
+        public void setLanguage(string strLang)
+        {
+            // An empty string selects the device's user interface culture.
+            if (strLang == "")
+            {
+                strLang = CultureInfo.CurrentUICulture.Name;
+            }
+            // Only the first two characters are matched, so strLang must hold at least two
+            // characters.
+            switch (strLang.Substring(0, 2))
+            {
+                case "bg":
+                case "nl":
+                case "en":
+                case "de":
+                case "fr":
+                case "pt":
+                case "pp":
+                case "es":
+                case "cz":
+                case "ru":
+                case "ro":
+                case "it":
+                case "hu":
+                case "sl":
+                case "pl":
+                    this._strLanguage = strLang.Substring(0, 2);
+                    break;
+
+                // Any code outside this list falls back to English.
+                default:
+                    this._strLanguage = "en";
+                    break;
+            }
+            // For example "de-DE" gives the language "de" and the suffix "_DE".
+            this._strResLanguagePrefix = "_" + this._strLanguage.ToUpper();
+        }
+
+        public string strLanguage
+        {
+            get
+            {
+                return this._strLanguage;
+            }
+            set
+            {
+                this._strLanguage = value;
+            }
+        }
+    }
+}
