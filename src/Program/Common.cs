@@ -2,12 +2,124 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Globalization;
+using System.IO;
 using System.Reflection;
 using System.Resources;
 using UI;
 
 namespace Program
 {
+    /// <summary>
+    /// The one place every screen reads its window, drawing tools, settings and season data from.
+    /// </summary>
+    public class Common
+    {
+        private static Common instance;
+
+        public static Common Instance
+        {
+            get
+            {
+                if (instance == null)
+                {
+                    instance = new Common();
+                }
+                return instance;
+            }
+            set
+            {
+                instance = value;
+            }
+        }
+
+        public MainForm MainForm;
+        public int ScreenFactor = 1;
+        public Language Language;
+        public int UISensitivity;
+        public string strYear = "2012";
+
+        public GPData GPData;
+        public DriverData DriverData;
+        public TeamData TeamData;
+        public ResultData ResultData;
+
+        public Font Font = new Font(FontFamily.GenericSansSerif, 9F);
+        public Font SubFont = new Font(FontFamily.GenericSansSerif, 8F);
+        public Brush HighBrush = new SolidBrush(Color.FromArgb(255, 140, 0));
+        public Brush GrayBrush = new SolidBrush(Color.LightGray);
+        public Brush BackBrush = new SolidBrush(Color.Black);
+        public Brush HighTextBrush = new SolidBrush(Color.Black);
+        public Brush FontBrush = new SolidBrush(Color.Black);
+        public Pen Pen = new Pen(Color.Gray);
+
+        // Language code on the first line, sensitivity on the second.
+        private string strSettingsFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Settings.txt");
+
+        public Common()
+        {
+            if (File.Exists(strSettingsFile))
+            {
+                string[] settings = File.ReadAllLines(strSettingsFile);
+                this.Language = new Language(settings[0]);
+                this.UISensitivity = int.Parse(settings[1]);
+            }
+            else
+            {
+                this.Language = new Language();
+            }
+            this.GPData = new GPData();
+            this.DriverData = new DriverData();
+            this.TeamData = new TeamData();
+            this.ResultData = new ResultData();
+        }
+
+        public void SaveSettings()
+        {
+            File.WriteAllLines(strSettingsFile, new string[] { this.Language.strLanguage, this.UISensitivity.ToString() });
+        }
+
+        /// <summary>
+        /// The 240x320 client area of the window, scaled by ScreenFactor.
+        /// </summary>
+        public Rectangle ClientRectangle
+        {
+            get { return new Rectangle(0, 0, 240 * this.ScreenFactor, 320 * this.ScreenFactor); }
+        }
+
+        public int headerHeight
+        {
+            get { return 24 * this.ScreenFactor; }
+        }
+
+        /// <summary>
+        /// Cuts strText and ends it with "..." so that it fits nWidth.
+        /// </summary>
+        public string TruncateOneLine(Graphics g, string strText, Font font, int nWidth)
+        {
+            if (g.MeasureString(strText, font).Width <= nWidth)
+            {
+                return strText;
+            }
+            while (strText.Length > 0 && g.MeasureString(strText + "...", font).Width > nWidth)
+            {
+                strText = strText.Substring(0, strText.Length - 1);
+            }
+            return strText + "...";
+        }
+
+        /// <summary>
+        /// The embedded image Images/name.png at the given size.
+        /// </summary>
+        public Bitmap LoadBitmap(string strName, int nWidth, int nHeight)
+        {
+            using (Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream("Program.Images." + strName + ".png"))
+            using (Bitmap bitmap = new Bitmap(stream))
+            {
+                return new Bitmap(bitmap, nWidth, nHeight);
+            }
+        }
+    }
+
     public class About : DialogPanel
     {
         public About()
@@ -111,9 +223,9 @@ namespace Program
             {
                 strLang = CultureInfo.CurrentUICulture.Name;
             }
-            // Only the first two characters are matched, so strLang must hold at least two
-            // characters.
-            switch (strLang.Substring(0, 2))
+            // Only the first two characters are matched; a shorter name, such as the empty culture
+            // name under LANG=C, falls back to English.
+            switch (strLang.Length < 2 ? "" : strLang.Substring(0, 2))
             {
                 case "bg":
                 case "nl":
