@@ -118,7 +118,23 @@ namespace Program
       DialogList list = (DialogList)sender;
       ScrollListItem item = list.scrollList.ListItems[list.SelectedLine];
 
-      if (item is MainDialogCarsItem)
+      int diffDays = 0;
+      if (item is MainDialogNextRaceItem)
+        OpenDialog(new Result(Common.Instance.GPData.NextRace(ref diffDays) + 1));
+      else if (item is MainDialogCalendarItem)
+        OpenDialog(new Calendar());
+      else if (item is CalendarListItem)
+        OpenDialog(new Result(list.SelectedLine + 1));
+      else if (item is ResultListDialogListItem)
+        OpenDialog(new ResultDrivers(((Result)list).nGPNo, list.SelectedLine));
+      else if (item is ResultDriversListItem)
+      {
+        int row = ((ResultDriversListItem)item).row;
+        Common.Instance.ResultData.SetResult(((ResultDrivers)list).nGPNo, ((ResultDrivers)list).nRow,
+          (row == -1) ? 0 : int.Parse(Common.Instance.DriverData.info[row, (int)DriverData.fld.nr]));
+        CloseDialog();
+      }
+      else if (item is MainDialogCarsItem)
         OpenDialog(new Cars());
       else if (item is MainDialogChampionshipItem)
         OpenDialog(new Champions());

@@ -41,4 +41,33 @@ namespace Program
     }
   }
 
+  // Driver picker for one row of a result: "No driver" first, then every driver
+  public class ResultDrivers : DialogList
+  {
+    /// <summary>
+    /// The 1-based race and the Result row (0 the pole, 1 to 10 the places) that the choice is
+    /// stored for.
+    /// </summary>
+    public int nGPNo;
+    public int nRow;
+
+    public ResultDrivers(int nGPNo, int nRow) : base()
+    {
+      this.nGPNo = nGPNo;
+      this.nRow = nRow;
+
+      Text = Common.Instance.Language.getString("strSelectDriver");
+
+      scrollList.ListItems.Add(new ResultDriversListItem(-1));
+      for (int i = 0; i < DriverData.cNR_OF_DRIVERS; i++)
+      {
+        scrollList.ListItems.Add(new ResultDriversListItem(i));
+      }
+
+      scrollList.ScrollHeight = scrollList.ListItemHeight * scrollList.ListItems.Count;
+
+      Common.Instance.MainForm.menuItemNothing(this, MenuItem.right);
+      Common.Instance.MainForm.menuItemBack(this, MenuItem.left);
+    }
+  }
 }

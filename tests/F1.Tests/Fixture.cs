@@ -1,6 +1,9 @@
 using System;
+using System.Drawing;
 using System.IO;
+using System.Windows.Forms;
 using Program;
+using UI;
 
 namespace F1.Tests
 {
@@ -13,6 +16,24 @@ namespace F1.Tests
       File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "F1_2012.dat"));
       Common.Instance = new Common();
       return new MainForm();
+    }
+
+    // Paints the top screen as the window would, then chooses its row n as a user does.
+    public static void Choose(MainForm form, int n)
+    {
+      Paint(form);
+      DialogList list = (DialogList)form.TopDialog;
+      list.scrollList.SelectedLine = n;
+      list.KeyDown(new KeyEventArgs(Keys.Enter));
+    }
+
+    public static void Paint(MainForm form)
+    {
+      using (Bitmap bitmap = new Bitmap(240, 320))
+      using (Graphics g = Graphics.FromImage(bitmap))
+      {
+        form.TopDialog.Paint(g);
+      }
     }
   }
 }
