@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 
@@ -23,6 +24,33 @@ namespace Program
             this.nPrevPoints = nPrevPoints;
             this.nPrevPos = nPrevPos;
         }
+
+        /// <summary>
+        /// Sets each entry's place before (nPrevPos, 0-based) from nPrevPoints and returns the
+        /// entries sorted by points; equal points keep the order of the data table.
+        /// </summary>
+        public static List<ListItem> Rank(List<ListItem> items)
+        {
+            List<ListItem> before = new List<ListItem>(items);
+            before.Sort(delegate(ListItem a, ListItem b) { return (a.nPrevPoints != b.nPrevPoints) ? b.nPrevPoints - a.nPrevPoints : a.nIndex - b.nIndex; });
+            for (int i = 0; i < before.Count; i++)
+            {
+                before[i].nPrevPos = i;
+            }
+
+            List<ListItem> now = new List<ListItem>(items);
+            now.Sort(delegate(ListItem a, ListItem b) { return (a.nPoints != b.nPoints) ? b.nPoints - a.nPoints : a.nIndex - b.nIndex; });
+            return now;
+        }
+
+        public static Move MoveOf(int nPos, int nPrevPos)
+        {
+            if (nPos < nPrevPos)
+                return Move.Up;
+            if (nPos > nPrevPos)
+                return Move.Down;
+            return Move.Equal;
+        }
     }
 
     public class Champions : DialogList
@@ -40,6 +68,76 @@ namespace Program
 
             Common.Instance.MainForm.menuItemUpdate(this, UI.Dialog.MenuItem.right);
 
+            Common.Instance.MainForm.menuItemBack(this, UI.Dialog.MenuItem.left);
+        }
+    }
+
+    /// <summary>
+    /// Driver standings by points, each row moving against the standings before the latest race
+    /// that has results.
+    /// </summary>
+    public class ChampionsDrivers : DialogList
+    {
+        public ChampionsDrivers() : base()
+        {
+            Text = Common.Instance.Language.getString("strDrivers");
+
+            ResultData results = Common.Instance.ResultData;
+            int nRaces = results.RacesWithResults();
+            List<ListItem> items = new List<ListItem>();
+            for (int i = 0; i < DriverData.cNR_OF_DRIVERS; i++)
+            {
+                int nDriverNr = int.Parse(Common.Instance.DriverData.info[i, (int)DriverData.fld.nr]);
+                items.Add(new ListItem(i, results.DriverPoints(nDriverNr, nRaces), results.DriverPoints(nDriverNr, nRaces - 1), 0));
+            }
+
+            items = ListItem.Rank(items);
+            for (int row = 0; row < items.Count; row++)
+            {
+                ChampionsDriverListItem item = new ChampionsDriverListItem(row);
+                item.nIndex = items[row].nIndex;
+                item.nPoints = items[row].nPoints;
+                item.nMove = (int)ListItem.MoveOf(row, items[row].nPrevPos);
+                scrollList.ListItems.Add(item);
+            }
+
+            scrollList.ScrollHeight = scrollList.ListItemHeight * scrollList.ListItems.Count;
+
+            Common.Instance.MainForm.menuItemNothing(this, UI.Dialog.MenuItem.right);
+            Common.Instance.MainForm.menuItemBack(this, UI.Dialog.MenuItem.left);
+        }
+    }
+
+    /// <summary>
+    /// Team standings: a team's points are the sum of its drivers'.
+    /// </summary>
+    public class ChampionsTeams : DialogList
+    {
+        public ChampionsTeams() : base()
+        {
+            Text = Common.Instance.Language.getString("strTeams");
+
+            ResultData results = Common.Instance.ResultData;
+            int nRaces = results.RacesWithResults();
+            List<ListItem> items = new List<ListItem>();
+            for (int i = 0; i < TeamData.cNR_OF_TEAMS; i++)
+            {
+                items.Add(new ListItem(i, results.TeamPoints(i, nRaces), results.TeamPoints(i, nRaces - 1), 0));
+            }
+
+            items = ListItem.Rank(items);
+            for (int row = 0; row < items.Count; row++)
+            {
+                ChampionsTeamListItem item = new ChampionsTeamListItem(row);
+                item.nIndex = items[row].nIndex;
+                item.nPoints = items[row].nPoints;
+                item.nMove = (int)ListItem.MoveOf(row, items[row].nPrevPos);
+                scrollList.ListItems.Add(item);
+            }
+
+            scrollList.ScrollHeight = scrollList.ListItemHeight * scrollList.ListItems.Count;
+
+            Common.Instance.MainForm.menuItemNothing(this, UI.Dialog.MenuItem.right);
             Common.Instance.MainForm.menuItemBack(this, UI.Dialog.MenuItem.left);
         }
     }

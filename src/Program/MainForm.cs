@@ -138,6 +138,10 @@ namespace Program
         OpenDialog(new Cars());
       else if (item is MainDialogChampionshipItem)
         OpenDialog(new Champions());
+      else if (item is ChampionsDialogDrivers)
+        OpenDialog(new ChampionsDrivers());
+      else if (item is ChampionsDialogTeams)
+        OpenDialog(new ChampionsTeams());
       else if (item is MainDialogUpdateItem)
         OpenDialog(new Update());
       else if (item is MainDialogSettingItem)

@@ -18,6 +18,10 @@ namespace F1.Tests
       return new MainForm();
     }
 
+    // The update server stand-in's results file: the first three races of 2012.
+    public static readonly string StubResults = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
+      "..", "..", "..", "..", "..", "stubs", "download", "F1_2012.dat"));
+
     // Paints the top screen as the window would, then chooses its row n as a user does.
     public static void Choose(MainForm form, int n)
     {
