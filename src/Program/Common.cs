@@ -159,6 +159,8 @@ namespace Program
             this.strInfo = this.strInfo + "Twitter: samplegamesmobile" + "\x000d\x000a" + "\x000d\x000a";
             this.strInfo = this.strInfo + "(c) Sample Games Studio " + Common.Instance.strYear + "\x000d\x000a" + "\x000d\x000a";
             this.strInfo = this.strInfo + "Special thanks goes to all translators!" + "\x000d\x000a";
+
+            this.FitText(this.strInfo, this.imageHeight);
         }
 
         public override void Paint(Graphics g)

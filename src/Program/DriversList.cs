@@ -6,6 +6,27 @@ using UI;
 namespace Program
 {
 	/// <summary>
+	/// Drivers list dialog: every driver of DriverData in row order.
+	/// </summary>
+	public class DriversList : DialogList
+	{
+		public DriversList() : base()
+		{
+			Text = Common.Instance.Language.getString("strDrivers");
+
+			for (int i = 0; i < DriverData.cNR_OF_DRIVERS; i++)
+			{
+				scrollList.ListItems.Add(new DriversListDialogListItem(i));
+			}
+
+			scrollList.ScrollHeight = scrollList.ListItemHeight * scrollList.ListItems.Count;
+
+			Common.Instance.MainForm.menuItemNothing(this, Dialog.MenuItem.right);
+			Common.Instance.MainForm.menuItemBack(this, Dialog.MenuItem.left);
+		}
+	}
+
+	/// <summary>
 	/// One row of the drivers list: an optional 40x20 picture plus the driver's name over the
 	/// team's constructor name, all read once from DriverData row "row".
 	/// </summary>
@@ -131,6 +152,8 @@ namespace Program
 			strInfo += int.Parse(drivers.info[nr, (int)DriverData.fld.wins]) + Common.Instance.ResultData.DriverWins(driverNo) + "\r\n";
 			strInfo += Common.Instance.Language.getString("strPodiums") + ": ";
 			strInfo += int.Parse(drivers.info[nr, (int)DriverData.fld.podiums]) + Common.Instance.ResultData.DriverPodiums(driverNo) + "\r\n";
+
+			FitText(strInfo, 0);
 		}
 
 		

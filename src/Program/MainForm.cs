@@ -134,6 +134,14 @@ namespace Program
           (row == -1) ? 0 : int.Parse(Common.Instance.DriverData.info[row, (int)DriverData.fld.nr]));
         CloseDialog();
       }
+      else if (item is MainDialogDriversItem)
+        OpenDialog(new DriversList());
+      else if (item is DriversListDialogListItem)
+        OpenDialog(new Driver(((DriversListDialogListItem)item).nDriverNr));
+      else if (item is MainDialogTeamsItem)
+        OpenDialog(new Teams());
+      else if (item is TeamsListItem)
+        OpenDialog(new Team(list.SelectedLine));
       else if (item is MainDialogCarsItem)
         OpenDialog(new Cars());
       else if (item is MainDialogChampionshipItem)
@@ -142,6 +150,8 @@ namespace Program
         OpenDialog(new ChampionsDrivers());
       else if (item is ChampionsDialogTeams)
         OpenDialog(new ChampionsTeams());
+      else if (item is CarsListDialogListItem)
+        OpenDialog(new Driver(((CarsListDialogListItem)item).nDriverNr));
       else if (item is MainDialogUpdateItem)
         OpenDialog(new Update());
       else if (item is MainDialogSettingItem)

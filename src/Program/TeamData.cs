@@ -166,8 +166,7 @@ namespace Program
 			teamInfo[10,5] = "0";
 			teamInfo[10,6] = "0";
 			teamInfo[10,7] = "0";
-			// This value starts with a tab character, which is kept as part of the string.
-			teamInfo[10,8] = "	www.hrtf1team.com";
+			teamInfo[10,8] = "www.hrtf1team.com";
 			teamInfo[10,9] = "";
 			teamInfo[10,10] = "Luis Pérez-Sala";
 			teamInfo[10,11] = "f5"; // HRT F1 Team <<<<<<<<<<<
@@ -180,7 +179,7 @@ namespace Program
 			teamInfo[11,5] = "0";
 			teamInfo[11,6] = "0";
 			teamInfo[11,7] = "0";
-			teamInfo[11,8] = "	marussiaf1team.com";
+			teamInfo[11,8] = "marussiaf1team.com";
 			teamInfo[11,9] = "";
 			teamInfo[11,10] = "John Booth";
 			teamInfo[11,11] = "f21"; // Marussia F1 Team <<<<<<<<<<<

@@ -31,6 +31,14 @@ namespace F1.Tests
       list.KeyDown(new KeyEventArgs(Keys.Enter));
     }
 
+    // The text that the top screen's panel shows.
+    public static string PanelText(MainForm form)
+    {
+      Paint(form);
+      ScrollPanel panel = ((DialogPanel)form.TopDialog).detailScrollPanel;
+      return (string)panel.GetType().GetField("strInfo", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(panel);
+    }
+
     public static void Paint(MainForm form)
     {
       using (Bitmap bitmap = new Bitmap(240, 320))
