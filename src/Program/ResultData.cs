@@ -180,7 +180,24 @@ namespace Program
 		public string DownloadFile(string strUrl)
 		{
 			Language language = Common.Instance.Language;
-			return language.getString("strUpdateFailed") + ": " + language.getString("strNoDownload");
+			string strText;
+			try
+			{
+				using (WebClient client = new WebClient())
+				{
+					strText = client.DownloadString(strUrl);
+				}
+			}
+			catch (WebException e)
+			{
+				return language.getString("strUpdateFailed") + ": " + e.Message;
+			}
+			if (!Read(strText, poles, results))
+			{
+				return language.getString("strUpdateFailed") + ": " + language.getString("strBadFile");
+			}
+			Save();
+			return string.Format(language.getString("strUpdateOK"), RacesWithResults());
 		}
 	}
 }

@@ -22,6 +22,31 @@ namespace F1.Tests
     public static readonly string StubResults = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
       "..", "..", "..", "..", "..", "stubs", "download", "F1_2012.dat"));
 
+    // Presses a key with a stand-in xdg-open on PATH and returns the address it was handed.
+    public static string OpenedUrl(Action press)
+    {
+      string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+      Directory.CreateDirectory(folder);
+      string browser = Path.Combine(folder, "xdg-open");
+      File.WriteAllText(browser, "#!/bin/sh\necho \"$1\" > \"$0.url\"\n");
+      System.Diagnostics.Process.Start("chmod", "+x " + browser).WaitForExit();
+      string path = Environment.GetEnvironmentVariable("PATH");
+      Environment.SetEnvironmentVariable("PATH", folder + ":" + path);
+      try
+      {
+        press();
+        for (int i = 0; i < 50 && !File.Exists(browser + ".url"); i++)
+          System.Threading.Thread.Sleep(100);
+        System.Threading.Thread.Sleep(100);
+        return File.ReadAllText(browser + ".url").Trim();
+      }
+      finally
+      {
+        Environment.SetEnvironmentVariable("PATH", path);
+        Directory.Delete(folder, true);
+      }
+    }
+
     // Paints the top screen as the window would, then chooses its row n as a user does.
     public static void Choose(MainForm form, int n)
     {
