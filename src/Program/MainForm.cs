@@ -156,6 +156,22 @@ namespace Program
         OpenDialog(new Update());
       else if (item is MainDialogSettingItem)
         OpenDialog(new Settings());
+      else if (item is SettingsDialogLanguage)
+        OpenDialog(new SettingDialogLanguage());
+      else if (item is SettingsDialogUISensitivity)
+        OpenDialog(new SettingDialogUISensitivity());
+      else if (item is SettingLanguageListItem)
+      {
+        Common.Instance.Language.setLanguage(((SettingLanguageListItem)item).strLangCode);
+        Common.Instance.SaveSettings();
+        CloseDialog();
+      }
+      else if (item is SettingUISensitivityListItem)
+      {
+        Common.Instance.UISensitivity = ((SettingUISensitivityListItem)item).nSensitivity;
+        Common.Instance.SaveSettings();
+        CloseDialog();
+      }
       else if (item is MainDialogAboutItem)
         OpenDialog(new About());
     }
