@@ -99,7 +99,8 @@ namespace Program
       dialog.SetMenu(item, "strDownload", delegate { OpenUrl("http://www.raceupdates.example/download/F1_" + Common.Instance.strYear + ".cab"); });
     }
 
-    // Hands the address to the system's web browser; Mono cannot start an address itself.
+    // Hands the address to the system's web browser; under Mono starting an address throws, and
+    // xdg-open opens it there.
     private void OpenUrl(string strUrl)
     {
       try
