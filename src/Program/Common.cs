@@ -247,6 +247,11 @@ namespace Program
                     this._strLanguage = strLang.Substring(0, 2);
                     break;
 
+                // Czech cultures are named "cs-CZ"; the texts and settings use "cz".
+                case "cs":
+                    this._strLanguage = "cz";
+                    break;
+
                 // Any code outside this list falls back to English.
                 default:
                     this._strLanguage = "en";

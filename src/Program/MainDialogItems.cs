@@ -25,9 +25,16 @@ namespace Program
       string strOne;
       string strTwo;
       int diffDays = 0;
+      int nRace = Common.Instance.GPData.NextRace( ref diffDays );
+
+      // Past the season's last race the row stays empty until the next start leaves it out.
+      if (nRace == -1)
+      {
+        return;
+      }
 
       strOne = Common.Instance.Language.getString("strNextRace") + ": "
-             + Common.Instance.GPData.info[Common.Instance.GPData.NextRace( ref diffDays ), 1];
+             + Common.Instance.GPData.info[nRace, 1];
 
       if (diffDays == 0)
       {

@@ -121,7 +121,11 @@ namespace Program
 
       int diffDays = 0;
       if (item is MainDialogNextRaceItem)
-        OpenDialog(new Result(Common.Instance.GPData.NextRace(ref diffDays) + 1));
+      {
+        int nRace = Common.Instance.GPData.NextRace(ref diffDays);
+        if (nRace != -1)
+          OpenDialog(new Result(nRace + 1));
+      }
       else if (item is MainDialogCalendarItem)
         OpenDialog(new Calendar());
       else if (item is CalendarListItem)

@@ -72,10 +72,8 @@ namespace UI
         Rectangle.Left + (10 + nOffset)* ScreenFactor,
         Rectangle.Top + NoCoor);
       
-      // Unlike the first line, here only the 16 is scaled by ScreenFactor, so the second line's
-      // available width differs from the first when the factor is not 1.
       strOut = Program.Common.Instance.TruncateOneLine(g, strTwo,
-        Program.Common.Instance.SubFont, Rectangle.Width - 10 - nOffset - 16 * ScreenFactor);
+        Program.Common.Instance.SubFont, Rectangle.Width - (10 + nOffset + 16) * ScreenFactor);
       
       g.DrawString(strOut, Program.Common.Instance.SubFont, brushText, 
         Rectangle.Left + (10 + nOffset) * ScreenFactor,

@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.IO;
 using Program;
 using Xunit;
@@ -49,6 +50,24 @@ namespace F1.Tests
       form.CloseDialog();
       Fixture.Choose(form, 10);
       Assert.Contains("Website: www.hrtf1team.com\r\n", Fixture.PanelText(form));
+    }
+
+    [Fact]
+    public void TeamsRowKeepsItsSecondLineInsideTheRowAtScreenFactorTwo()
+    {
+      Fixture.Start();
+      Common.Instance.ScreenFactor = 2;
+      TeamsListItem item = new TeamsListItem(0);
+      item.Rectangle = new Rectangle(0, 0, 160, 88);
+      using (Bitmap bitmap = new Bitmap(240, 88))
+      using (Graphics g = Graphics.FromImage(bitmap))
+      {
+        g.Clear(Color.White);
+        item.Paint(g);
+        for (int x = 160; x < 240; x++)
+          for (int y = 0; y < 88; y++)
+            Assert.Equal(Color.White.ToArgb(), bitmap.GetPixel(x, y).ToArgb());
+      }
     }
   }
 }
