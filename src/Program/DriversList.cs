@@ -56,7 +56,7 @@ namespace Program
 			this.strDriver = Common.Instance.DriverData.info[row, (int)DriverData.fld.name]; 
 			// DriverData stores teams 1-based while TeamData rows are 0-based, hence the -1; a
 			// team value of 0 or above cNR_OF_TEAMS throws.
-			this.strTeam = Common.Instance.Language.getString("strTeam") + ": " + Common.Instance.TeamData.info[int.Parse(Common.Instance.DriverData.info[row, (int)DriverData.fld.team]) - 1, (int)TeamData.fld.constuctor];
+			this.strTeam = Common.Instance.Language.getString("strTeam") + ": " + Common.Instance.TeamData.info[int.Parse(Common.Instance.DriverData.info[row, (int)DriverData.fld.team]) - 1, (int)TeamData.fld.constructor];
 			
 		}
 

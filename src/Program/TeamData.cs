@@ -195,7 +195,7 @@ namespace Program
 		public enum fld
 		{
 			team = 0,
-			constuctor = 1,
+			constructor = 1,
 			chassis = 2,
 			engine = 3,
 			firstdate = 4,

@@ -38,7 +38,7 @@ namespace Program
 		public TeamsListItem(int row)
 		{
 			image = Common.Instance.LoadBitmap(Common.Instance.TeamData.info[row, (int)TeamData.fld.flag], 40, 20);
-			strConstructor = Common.Instance.TeamData.info[row, (int)TeamData.fld.constuctor];
+			strConstructor = Common.Instance.TeamData.info[row, (int)TeamData.fld.constructor];
 			strTeam = Common.Instance.TeamData.info[row, (int)TeamData.fld.team];
 		}
 
