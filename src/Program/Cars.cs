@@ -10,8 +10,8 @@ namespace Program
     {
       Text = Common.Instance.Language.getString("strCars");
 
-      // Exactly 24 car rows are built, so car2driver must have at least 24 rows.
-      for( int i=0; i < 24; i++ )
+      // One car row per driver, so car2driver must have cNR_OF_DRIVERS rows.
+      for( int i=0; i < DriverData.cNR_OF_DRIVERS; i++ )
       {
         CarsListDialogListItem cldli = new CarsListDialogListItem( i );
         scrollList.ListItems.Add(cldli);

@@ -19,10 +19,10 @@ namespace Program
       int nDriverIndex = Common.Instance.DriverData.DriverNr2Index(nDriverNr);
 
       strInfo = "#" + nCarNo.ToString() + " "
-        + Common.Instance.DriverData.info[nDriverIndex, 2];
+        + Common.Instance.DriverData.info[nDriverIndex, (int)DriverData.fld.name];
 
       strTeam = Common.Instance.Language.getString("strTeam") + ": "
-        + Common.Instance.TeamData.info[int.Parse(Common.Instance.DriverData.info[nDriverIndex, 1]) - 1, 1];
+        + Common.Instance.TeamData.info[int.Parse(Common.Instance.DriverData.info[nDriverIndex, (int)DriverData.fld.team]) - 1, (int)TeamData.fld.constructor];
     }
 
     public override void Paint(Graphics g)

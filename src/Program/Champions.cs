@@ -222,9 +222,8 @@ namespace Program
 
         public override void Paint(Graphics g)
         {
-            // row is zero-based, so row 0 shows as "1. ". Column 1 of TeamData.info gives the
-            // name.
-            string strRow = (row + 1).ToString() + ". " + Common.Instance.TeamData.info[nIndex, 1];
+            // row is zero-based, so row 0 shows as "1. ".
+            string strRow = (row + 1).ToString() + ". " + Common.Instance.TeamData.info[nIndex, (int)TeamData.fld.constructor];
 
             string strPoints = nPoints.ToString() + " ";
             // Exactly 1 point, or any count in Polish, takes strPoint. In Slovenian, 2 takes
@@ -294,8 +293,8 @@ namespace Program
 
         public override void Paint(Graphics g)
         {
-            // Same as the team row, but the name comes from column 2 of DriverData.info.
-            string strRow = (row + 1).ToString() + ". " + Common.Instance.DriverData.info[nIndex, 2];
+            // Same as the team row, but with the driver's name.
+            string strRow = (row + 1).ToString() + ". " + Common.Instance.DriverData.info[nIndex, (int)DriverData.fld.name];
 
             string strPoints = nPoints.ToString() + " ";
             if ((nPoints == 1) || (Common.Instance.Language.strLanguage == "pl"))

@@ -33,8 +33,8 @@ namespace Program
 
           TwoStringStyleWithoutImage(g,
             Common.Instance.Language.getString("strPole") + ": " + 
-            Common.Instance.DriverData.info[nDriverIndex, 2],
-            Common.Instance.TeamData.info[int.Parse(Common.Instance.DriverData.info[nDriverIndex, 1]) - 1, 0]);
+            Common.Instance.DriverData.info[nDriverIndex, (int)DriverData.fld.name],
+            Common.Instance.TeamData.info[int.Parse(Common.Instance.DriverData.info[nDriverIndex, (int)DriverData.fld.team]) - 1, (int)TeamData.fld.team]);
         }
       }
       else
@@ -75,8 +75,8 @@ namespace Program
             Common.Instance.DriverData.DriverNr2Index(Common.Instance.ResultData.results[nGPNo - 1, row - 1]);
 
           TwoStringStyleWithoutImage(g,
-            row.ToString() + ". " + Common.Instance.DriverData.info[nDriverIndex, 2],
-            Common.Instance.TeamData.info[int.Parse(Common.Instance.DriverData.info[nDriverIndex, 1]) - 1, 0]);
+            row.ToString() + ". " + Common.Instance.DriverData.info[nDriverIndex, (int)DriverData.fld.name],
+            Common.Instance.TeamData.info[int.Parse(Common.Instance.DriverData.info[nDriverIndex, (int)DriverData.fld.team]) - 1, (int)TeamData.fld.team]);
         }
 
       }
@@ -103,8 +103,8 @@ namespace Program
       else
       {
         TwoStringStyleWithoutImage(g,
-          Common.Instance.DriverData.info[row, 2],
-          Common.Instance.TeamData.info[int.Parse(Common.Instance.DriverData.info[row, 1]) - 1, 0]);
+          Common.Instance.DriverData.info[row, (int)DriverData.fld.name],
+          Common.Instance.TeamData.info[int.Parse(Common.Instance.DriverData.info[row, (int)DriverData.fld.team]) - 1, (int)TeamData.fld.team]);
       }
     }
   }
