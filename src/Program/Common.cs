@@ -124,7 +124,7 @@ namespace Program
     {
         public About()
         {
-            base.Text = Common.Instance.Language.getString("strAbout") + " " + "F1" + " " + Common.Instance.strYear + "" + " " + "Mobile";
+            base.Text = Common.Instance.Language.getString("strAbout") + " F1 " + Common.Instance.strYear + " Mobile";
             this.detailScrollPanel = new AboutScrollPanel();
             Common.Instance.MainForm.menuItemVisitSite(this, Dialog.MenuItem.right);
             Common.Instance.MainForm.menuItemBack(this, Dialog.MenuItem.left);
@@ -140,7 +140,7 @@ namespace Program
 
         public AboutScrollPanel()
         {
-            this.image = Common.Instance.LoadBitmap("taldeto", 320, 0xaf);
+            this.image = Common.Instance.LoadBitmap("taldeto", 320, 175);
 
             this.attr = new ImageAttributes();
             // The colour of the top-left pixel is keyed out, so every pixel of that colour is
@@ -152,13 +152,13 @@ namespace Program
             this.imageHeight = (base.Rectangle.Width * this.image.Size.Height) / this.image.Size.Width;
 
             // Each line ends with CR LF, and a blank line separates the groups.
-            this.strInfo = "Version: " + Common.Instance.ResultData.ApplVersion + "\x000d\x000a" + "\x000d\x000a";
-            this.strInfo = this.strInfo + "Internet: www.sample-games.example" + "\x000d\x000a";
+            this.strInfo = "Version: " + Common.Instance.ResultData.ApplVersion + "\r\n\r\n";
+            this.strInfo = this.strInfo + "Internet: www.sample-games.example" + "\r\n";
 
-            this.strInfo = this.strInfo + "E-Mail: mobile@sample-games.example" + "\x000d\x000a";
-            this.strInfo = this.strInfo + "Twitter: samplegamesmobile" + "\x000d\x000a" + "\x000d\x000a";
-            this.strInfo = this.strInfo + "(c) Sample Games Studio " + Common.Instance.strYear + "\x000d\x000a" + "\x000d\x000a";
-            this.strInfo = this.strInfo + "Special thanks goes to all translators!" + "\x000d\x000a";
+            this.strInfo = this.strInfo + "E-Mail: mobile@sample-games.example" + "\r\n";
+            this.strInfo = this.strInfo + "Twitter: samplegamesmobile" + "\r\n\r\n";
+            this.strInfo = this.strInfo + "(c) Sample Games Studio " + Common.Instance.strYear + "\r\n\r\n";
+            this.strInfo = this.strInfo + "Special thanks goes to all translators!" + "\r\n";
 
             this.FitText(this.strInfo, this.imageHeight);
         }
@@ -172,7 +172,7 @@ namespace Program
             g.DrawImage(this.image, new Rectangle(base.Rectangle.Left, base.Rectangle.Top + base.ScrollTop, base.Rectangle.Width, this.imageHeight), 0, 0, this.image.Width, this.image.Height, GraphicsUnit.Pixel, this.attr);
             // The text box starts below the logo and is inset by 8 scaled pixels on each side, so
             // its height is what remains of ScrollHeight.
-            g.DrawString(this.strInfo, Common.Instance.Font, Common.Instance.FontBrush, new RectangleF(base.Rectangle.Left + (8 * base.ScreenFactor), ((base.Rectangle.Top + base.ScrollTop) + this.imageHeight) + 8, base.Rectangle.Width - (0x10 * base.ScreenFactor), (base.ScrollHeight - this.imageHeight) - (0x10 * base.ScreenFactor)), new StringFormat());
+            g.DrawString(this.strInfo, Common.Instance.Font, Common.Instance.FontBrush, new RectangleF(base.Rectangle.Left + (8 * base.ScreenFactor), ((base.Rectangle.Top + base.ScrollTop) + this.imageHeight) + 8, base.Rectangle.Width - (16 * base.ScreenFactor), (base.ScrollHeight - this.imageHeight) - (16 * base.ScreenFactor)), new StringFormat());
         }
     }
 
