@@ -117,7 +117,7 @@ namespace Program
 
 			strInfo = "";
 			strInfo += Common.Instance.Language.getString("strTeam") + ": ";
-			strInfo += (string)teams.info[int.Parse(drivers.info[nr, (int)DriverData.fld.team]) - 1, (int)TeamData.fld.team] + "\r\n";
+			strInfo += teams.info[int.Parse(drivers.info[nr, (int)DriverData.fld.team]) - 1, (int)TeamData.fld.team] + "\r\n";
 			strInfo += Common.Instance.Language.getString("strCar") + " #";
 			strInfo += drivers.DriverNr2CarNr(driverNo) + "\r\n\r\n";
 

@@ -17,8 +17,8 @@ namespace Program
     {
       Text = "F1 " + Common.Instance.strYear + " Mobile";
 
-      int localFirstRace = 0;
-      if (Common.Instance.GPData.NextRace(ref localFirstRace) != -1)
+      int diffDays = 0;
+      if (Common.Instance.GPData.NextRace(ref diffDays) != -1)
       {
         scrollList.ListItems.Add(new MainDialogNextRaceItem());
       }

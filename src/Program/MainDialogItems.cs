@@ -120,7 +120,7 @@ namespace Program
         attr);
 
       OneStringStyle(g, Common.Instance.Language.getString("strCalendar")
-        + " " + Common.Instance.strYear + "");
+        + " " + Common.Instance.strYear);
     }
   }
 

@@ -39,7 +39,7 @@ namespace Program
 
 		public SettingsDialogLanguage()
 		{
-			image = Common.Instance.LoadBitmap("language", 32, 32);;
+			image = Common.Instance.LoadBitmap("language", 32, 32);
 			attr = new ImageAttributes();
 			// The top-left pixel colour becomes transparent, so the icon's background must be
 			// drawn in that corner colour.
@@ -70,7 +70,7 @@ namespace Program
 
 		public SettingsDialogUISensitivity()
 		{
-			image = Common.Instance.LoadBitmap("sensitivity", 32, 32);;
+			image = Common.Instance.LoadBitmap("sensitivity", 32, 32);
 			attr = new ImageAttributes();
 			attr.SetColorKey(image.GetPixel(0, 0), image.GetPixel(0, 0));
 		}

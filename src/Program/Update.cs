@@ -29,7 +29,7 @@ namespace Program
             // The download runs once, when the panel is built, not on each Paint. The file name
             // carries the season year, so each year reads its own file.
             strInfo = Common.Instance.ResultData.DownloadFile("http://www.raceupdates.example/download/F1_"+Common.Instance.strYear+".dat");
-      FitText(strInfo, 0);
+            FitText(strInfo, 0);
         }
 
         public override void Paint(Graphics g)

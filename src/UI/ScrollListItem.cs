@@ -66,18 +66,18 @@ namespace UI
       Size sizeText = g.MeasureString(strOut, Program.Common.Instance.Font).ToSize();
       // Each line is centred in its own half of the row; with a 44-pixel row and 14-pixel text
       // this gives (22 - 14) / 2 + 1 = 5.
-      int NoCoor = (Rectangle.Height / 2 - sizeText.Height) / 2 + 1;
+      int nLineTop = (Rectangle.Height / 2 - sizeText.Height) / 2 + 1;
 
       g.DrawString(strOut, Program.Common.Instance.Font, brushText, 
         Rectangle.Left + (10 + nOffset)* ScreenFactor,
-        Rectangle.Top + NoCoor);
+        Rectangle.Top + nLineTop);
       
       strOut = Program.Common.Instance.TruncateOneLine(g, strTwo,
         Program.Common.Instance.SubFont, Rectangle.Width - (10 + nOffset + 16) * ScreenFactor);
       
       g.DrawString(strOut, Program.Common.Instance.SubFont, brushText, 
         Rectangle.Left + (10 + nOffset) * ScreenFactor,
-        Rectangle.Top + Rectangle.Height / 2 + NoCoor);
+        Rectangle.Top + Rectangle.Height / 2 + nLineTop);
     }
 
 
