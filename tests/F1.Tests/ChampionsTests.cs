@@ -38,7 +38,7 @@ namespace F1.Tests
       Fixture.Choose(form, 1);
 
       ChampionsTeamListItem first = (ChampionsTeamListItem)((ChampionsTeams)form.TopDialog).scrollList.ListItems[0];
-      Assert.Equal("McLaren", Common.Instance.TeamData.info[first.nIndex, 1]);
+      Assert.Equal("McLaren", Common.Instance.TeamData.info[first.nIndex, (int)TeamData.fld.constructor]);
       Assert.Equal(88, first.nPoints);
       Fixture.Paint(form);
     }
